@@ -39,7 +39,7 @@ public class Shotgun : SimpleCard
 				},
 				new CardInfoStat()
 				{
-					positive = true,
+					positive = false,
 					stat = "Damage",
 					amount = "-90%",
 					simepleAmount = CardInfoStat.SimpleAmount.notAssigned

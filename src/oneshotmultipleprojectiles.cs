@@ -31,7 +31,7 @@ public class oneshotmultipleprojectiles : SimpleCard
 				},
 				new CardInfoStat()
 				{
-					positive = true,
+					positive = false,
 					stat = "Ammunition",
 					amount = "-30",
 					simepleAmount = CardInfoStat.SimpleAmount.notAssigned

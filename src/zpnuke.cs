@@ -31,14 +31,14 @@ public class zpnuke : SimpleCard
 				},
 				new CardInfoStat()
 				{
-					positive = true,
+					positive = false,
 					stat = "Health",
 					amount = "-90%",
 					simepleAmount = CardInfoStat.SimpleAmount.notAssigned
 				},
 				new CardInfoStat()
 				{
-					positive = true,
+					positive = false,
 					stat = "Ammunition",
 					amount = "-5",
 					simepleAmount = CardInfoStat.SimpleAmount.notAssigned

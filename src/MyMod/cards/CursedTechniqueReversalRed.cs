@@ -61,7 +61,7 @@ namespace MyMod.cards
 
                 new CardInfoStat()
                 {
-                    positive = true,
+                    positive = false,
                     stat = "Health",
                     amount = "-50%",
                     simepleAmount = CardInfoStat.SimpleAmount.notAssigned
@@ -69,7 +69,7 @@ namespace MyMod.cards
 
                 new CardInfoStat()
                 {
-                    positive = true,
+                    positive = false,
                     stat = "Ammunition",
                     amount = "-10",
                     simepleAmount = CardInfoStat.SimpleAmount.notAssigned

@@ -46,7 +46,7 @@ namespace MyMod.cards
 
                 new CardInfoStat()
                 {
-                    positive = true,
+                    positive = false,
                     stat = "Damage",
                     amount = "-20%",
                     simepleAmount = CardInfoStat.SimpleAmount.slightlySmaller

@@ -46,7 +46,7 @@ namespace MyMod.cards
 
                 new CardInfoStat()
                 {
-                    positive = true,
+                    positive = false,
                     stat = "Health",
                     amount = "-50%",
                     simepleAmount = CardInfoStat.SimpleAmount.aLotLower

@@ -38,7 +38,7 @@ namespace MyMod.cards
                 new CardInfoStat()
                 {
                     // The outline colour comes only from simepleAmount.
-                    positive = true,
+                    positive = false,
                     stat = "Damage",
                     amount = "-50%",
                     simepleAmount = CardInfoStat.SimpleAmount.notAssigned // <<---- set significant amounts with this variable

@@ -53,7 +53,7 @@ namespace MyMod.cards
                 },
                 new CardInfoStat()
                 {
-                    positive = false,
+                    positive = true,
                     stat = "Reload Time",
                     amount = "-40%",
                     simepleAmount = CardInfoStat.SimpleAmount.lower

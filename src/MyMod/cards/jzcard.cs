@@ -45,7 +45,7 @@ namespace MyMod.cards
 
                 new CardInfoStat()
                 {
-                    positive = true,
+                    positive = false,
                     stat = "Health",
                     amount = "-31%",
                     simepleAmount = CardInfoStat.SimpleAmount.notAssigned
