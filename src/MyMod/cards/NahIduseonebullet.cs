@@ -4,9 +4,7 @@ using System.Linq;
 using ModsPlus;
 using UnityEngine;
 using RarityLib.Utils;
-using RarityLib.Utils;
 using DeckSmithUtil;
-using RarityLib.Utils;
 
 namespace MyMod.cards
 {

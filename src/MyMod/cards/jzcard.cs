@@ -4,7 +4,6 @@ using System.Linq;
 using ModsPlus;
 using UnityEngine;
 using RarityLib.Utils;
-using RarityLib.Utils;
 using DeckSmithUtil;
 
 namespace MyMod.cards
