@@ -59,7 +59,7 @@ public class QuickBullet : SimpleCard
 
 		// The "projectiles" entry clamps to at least 1. Casting 0.9 gives 0, which becomes 1, so
 		// the field never goes below one projectile.
-		Dictionary<string, Action<float>> DefAct = new Dictionary<string, Action<float>> {
+		Dictionary<string, Action<float>> statSetters = new Dictionary<string, Action<float>> {
 			{"damage",(val) => gun.damage = val},
 			{"health",(val) => statModifiers.health = val},
 			{"reload",(val) => gun.reloadTime = val},
@@ -73,9 +73,9 @@ public class QuickBullet : SimpleCard
 		};
 		// The value 0.8 is stored as-is. The stat line shows it as "-20%", since 0.8 is 20% below
 		// 1.
-		DefAct["damage"](0.8f);
-		DefAct["health"](0.8f);
+		statSetters["damage"](0.8f);
+		statSetters["health"](0.8f);
 		// The value 0.1 is the stat line's "-90%", since 0.1 is 90% below 1.
-		DefAct["attackSpeed"](0.1f);
+		statSetters["attackSpeed"](0.1f);
 	}
 }

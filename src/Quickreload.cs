@@ -44,7 +44,7 @@ public class Quickreload : SimpleCard
 	
 		
 
-		Dictionary<string, Action<float>> DefAct = new Dictionary<string, Action<float>> {
+		Dictionary<string, Action<float>> statSetters = new Dictionary<string, Action<float>> {
 			{"damage",(val) => gun.damage = val},
 			{"health",(val) => statModifiers.health = val},
 			{"reload",(val) => gun.reloadTime = val},
@@ -58,7 +58,7 @@ public class Quickreload : SimpleCard
 		};
 		// The value 0.2 matches "-80%" on the card, since 0.2 is 80% below 1. The field is
 		// overwritten, not reduced.
-		DefAct["reload"](0.2f);
+		statSetters["reload"](0.2f);
 		
 	}
 }

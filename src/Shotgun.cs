@@ -66,7 +66,7 @@ public class Shotgun : SimpleCard
 	
 		
 
-		Dictionary<string, Action<float>> DefAct = new Dictionary<string, Action<float>> {
+		Dictionary<string, Action<float>> statSetters = new Dictionary<string, Action<float>> {
 			{"damage",(val) => gun.damage = val},
 			{"health",(val) => statModifiers.health = val},
 			{"reload",(val) => gun.reloadTime = val},
@@ -79,13 +79,13 @@ public class Shotgun : SimpleCard
 			{"bulletSpeed", (val) => gun.projectileSpeed = val }
 		};
 		// The "bursts" entry casts to int, so a fractional value would be truncated toward zero.
-		DefAct["bursts"](20);
-		DefAct["ammo"](10);
+		statSetters["bursts"](20);
+		statSetters["ammo"](10);
 		// The value 0.10 is the "-90%" shown on the card, since 0.10 is 90% below 1.
-		DefAct["damage"](0.10f);
+		statSetters["damage"](0.10f);
 		// The value is stored in timeBetweenBullets unchanged. The card text labels it "+4
 		// seconds".
-		DefAct["timeBetweenBullets"](4);
+		statSetters["timeBetweenBullets"](4);
 		
 	}
 }

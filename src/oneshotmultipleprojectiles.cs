@@ -54,7 +54,7 @@ public class oneshotmultipleprojectiles : SimpleCard
 
 		// The table is rebuilt on every call, and its lambdas capture this call's gun and
 		// statModifiers. A key not listed here throws KeyNotFoundException.
-		Dictionary<string, Action<float>> DefAct = new Dictionary<string, Action<float>> {
+		Dictionary<string, Action<float>> statSetters = new Dictionary<string, Action<float>> {
 			{"damage",(val) => gun.damage = val},
 			{"health",(val) => statModifiers.health = val},
 			{"reload",(val) => gun.reloadTime = val},
@@ -68,9 +68,9 @@ public class oneshotmultipleprojectiles : SimpleCard
 		};
 		// Only the projectile and ammo fields are set. All other fields keep whatever values they
 		// already held.
-		DefAct["projectiles"](5);
+		statSetters["projectiles"](5);
 		// The (int) cast drops any fraction toward zero, so -30.7 would become -30.
-		DefAct["ammo"](-30);
+		statSetters["ammo"](-30);
 		
 	}
 }

@@ -58,7 +58,7 @@ public class zpnuke : SimpleCard
 	
 		
 
-		Dictionary<string, Action<float>> DefAct = new Dictionary<string, Action<float>> {
+		Dictionary<string, Action<float>> statSetters = new Dictionary<string, Action<float>> {
 			{"damage",(val) => gun.damage = val},
 			{"health",(val) => statModifiers.health = val},
 			{"reload",(val) => gun.reloadTime = val},
@@ -71,11 +71,11 @@ public class zpnuke : SimpleCard
 			{"bulletSpeed", (val) => gun.projectileSpeed = val }
 		};
 		// The value 4 corresponds to the "+300%" on the card, since 4 is 300% above 1.
-		DefAct["damage"](4);
+		statSetters["damage"](4);
 		// The value 0.10 corresponds to "-90%" health, since 0.10 is 90% below 1.
-		DefAct["health"](0.10f);
+		statSetters["health"](0.10f);
 		// The ammo value passes through the int cast unchanged, because -5 has no fraction.
-		DefAct["ammo"](-5);
+		statSetters["ammo"](-5);
 		
 	}
 }
